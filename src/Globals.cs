@@ -1,0 +1,162 @@
+namespace CalneVio
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.ServiceModel;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using Newtonsoft.Json;
+    using RoadWs;
+
+    /// <summary>
+    /// Global Class.
+    /// </summary>
+    public class Globals
+    {
+        /// <summary>
+        /// Gets or sets dbo object.
+        /// </summary>
+        public static DBO conn;
+
+        /// <summary>
+        /// Gets or sets pages object.
+        /// </summary>
+        public static Page indexPage;
+
+        /// <summary>
+        /// Gets or sets what connection is open.
+        /// </summary>
+        public static bool IsLocal;
+        public static string GetToken()
+        {
+            int monday = 5;
+            int Thuesday = 13;
+            int today = int.Parse(DateTime.Now.Day.ToString());
+            today = monday * today;
+            string TodayKey = today.ToString();
+
+            today = int.Parse(DateTime.Now.Month.ToString());
+            today = Thuesday * today;
+            TodayKey = TodayKey + today.ToString();
+
+            return TodayKey;
+        }
+
+        public static DataTable SqlToTable(string sql)
+        {
+            try
+
+            {
+                var valuesforToken = SSTCryptographer.Encrypt(sql, encryptpass);
+                var bind = new BasicHttpBinding();
+
+                bind.MaxReceivedMessageSize = 20000000;
+                bind.MaxBufferSize = 20000000;
+                bind.MaxBufferPoolSize = 20000000;
+                bind.AllowCookies = true;
+                var enp = new System.ServiceModel.EndpointAddress(new Uri(WebUrl));
+                Service1SoapClient client = new Service1SoapClient(bind, enp);
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 10, 30);
+                var xx = client.GeneralTableRoad(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", valuesforToken);
+
+                var token = "";
+                return (DataTable)JsonConvert.DeserializeObject(xx, typeof(DataTable));
+            }
+            catch (Exception ex)
+            {
+                MsgBox($@" Error in SqlToTable {ex.Message} ", indexPage, null);
+                return null;
+            }
+        }
+
+
+        public static DataTable SqlToIwTable(string sql)
+        {
+            try
+            {
+                var valuesforToken = SSTCryptographer.Encrypt(sql, encryptpass);
+                var bind = new BasicHttpBinding();
+
+                bind.MaxReceivedMessageSize = 20000000;
+                bind.MaxBufferSize = 20000000;
+                bind.MaxBufferPoolSize = 20000000;
+                bind.AllowCookies = true;
+                var enp = new System.ServiceModel.EndpointAddress(new Uri(WebUrl));
+                Service1SoapClient client = new Service1SoapClient(bind, enp);
+                client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 10, 30);
+                var xx = client.GeneralTableIw(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", valuesforToken);
+                return (DataTable)JsonConvert.DeserializeObject(xx, typeof(DataTable));
+            }
+            catch (Exception ex)
+            {
+                MsgBox($@" Error in SqlToTable {ex.Message} ", indexPage, null);
+                return null;
+            }
+        }
+
+        public static bool IsStringNumeric(string Testtext)
+        {
+            try
+            {
+                int tmp;
+                bool IsStringNumeric = int.TryParse(Testtext, out tmp);
+                return IsStringNumeric;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        public static bool IsMobileOk(string MobileNumber)
+        {
+            try
+            {
+                bool IsMobileOk;
+                if (MobileNumber.Length != 10)
+                {
+                    IsMobileOk = false;
+                    return IsMobileOk;
+                }
+                if (MobileNumber.Substring(0, 2) != "69")
+                {
+                    IsMobileOk = false;
+                    return IsMobileOk;
+                }
+
+                IsMobileOk = true;
+                return IsMobileOk;
+            }
+            catch
+            {
+                return false;
+            }
+
+
+        }
+
+        public static void MsgBox(string ex, Page pg, object obj)
+        {
+            string s = "<SCRIPT language='javascript'>alert('" + ex.Replace("\r\n", "\\n").Replace("'", "") +
+                       "'); </SCRIPT>";
+            Type cstype = obj.GetType();
+            ClientScriptManager cs = pg.ClientScript;
+            cs.RegisterClientScriptBlock(cstype, s, s.ToString());
+        }
+
+
+        public static string encryptpass = "<encryption-key>";
+        public static string SqlFilter = "";
+        public static bool IsStation = true;
+        public static string WebUrl = "http://roadservice.example:8090/Service1.asmx";
+        public static string IIsUserName = "";
+        public static string IISPassword = "";
+        public static int InitialCallsCount = 0;
+
+        public static string GlobalUsername ="";
+        public static string GlobalPassword = "";
+        public static Dictionary<string, string> agents = new Dictionary<string, string>();
+    }
+}
