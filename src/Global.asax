@@ -1,0 +1,1 @@
+<%@ Application Inherits="CalneVio.Global" Language="C#" %>
