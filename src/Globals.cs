@@ -141,7 +141,7 @@ namespace CalneVio
         {
             string s = "<SCRIPT language='javascript'>alert('" + ex.Replace("\r\n", "\\n").Replace("'", "") +
                        "'); </SCRIPT>";
-            Type cstype = obj.GetType();
+            Type cstype = (obj ?? pg).GetType();
             ClientScriptManager cs = pg.ClientScript;
             cs.RegisterClientScriptBlock(cstype, s, s.ToString());
         }

@@ -32,6 +32,7 @@ namespace CalneVio.MyPages
         {
             try
             {
+                Globals.indexPage = this;
                 if (IsPostBack)
                 {
                     return;
