@@ -1,16 +1,68 @@
-// Drives the running site (start.sh) over HTTP as a browser does.
+// Drives the running site (start.sh) over HTTP as a browser does, with the stand-in road service's seed data.
+using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class SiteTests
 {
-    const string Site = "http://127.0.0.1:8080/MyPages/";
+    // A browser: keeps cookies, and posts the last page's form back with its hidden fields.
+    class Browser
+    {
+        readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri("http://127.0.0.1:8080/MyPages/") };
+        public string Html = "";
+        public Uri? Address;
+
+        public async Task<string> Get(string page) => await Read(await client.GetAsync(page));
+
+        public async Task<string> Post(params (string Name, string Value)[] fields)
+        {
+            var form = Regex.Matches(Html, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\"")
+                .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+            foreach (var (name, value) in fields) form[name] = value;
+            return await Read(await client.PostAsync(Address, new FormUrlEncodedContent(form)));
+        }
+
+        async Task<string> Read(HttpResponseMessage response)
+        {
+            Address = response.RequestMessage!.RequestUri;
+            return Html = await response.Content.ReadAsStringAsync();
+        }
+
+        public async Task<string> Login(string user, string password)
+        {
+            await Get("index.aspx");
+            return await Post(("UserName", user), ("Password", password), ("Login", "Login"));
+        }
+    }
 
     [Fact]
     public async Task LoginPageShowsItsForm()
     {
-        var html = await new HttpClient().GetStringAsync(Site + "index.aspx");
+        var html = await new Browser().Get("index.aspx");
         Assert.Contains("name=\"UserName\"", html);
         Assert.Contains("name=\"Password\"", html);
         Assert.Contains("name=\"Login\"", html);
+    }
+
+    [Fact]
+    public async Task SeededUserLandsOnFilterPageAndIsRemembered()
+    {
+        var browser = new Browser();
+        await browser.Login("clerk", "clerk456");
+        Assert.EndsWith("/MyPages/FilterPage.aspx", browser.Address!.AbsolutePath);
+        var html = await browser.Get("index.aspx");
+        Assert.Contains("value=\"clerk\" name=\"UserName\"", html);
+        Assert.Contains("value=\"clerk456\" name=\"Password\"", html);
+    }
+
+    [Fact]
+    public async Task LoginErrorsAlert()
+    {
+        var browser = new Browser();
+        Assert.Contains("alert('Error UserName/Password Or Connection Error')", await browser.Login("clerk", "wrong"));
+        Assert.EndsWith("/MyPages/index.aspx", browser.Address!.AbsolutePath);
+        var html = await browser.Login("", "");
+        Assert.Contains("alert('Error UserName/Password')", html);
+        Assert.DoesNotContain("Connection Error", html);
     }
 }
