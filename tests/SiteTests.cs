@@ -65,4 +65,34 @@ public class SiteTests
         Assert.Contains("alert('Error UserName/Password')", html);
         Assert.DoesNotContain("Connection Error", html);
     }
+
+    [Fact]
+    public async Task ActivePerAgentShowsTheActiveAgents()
+    {
+        var browser = new Browser();
+        await browser.Login("admin", "admin123");
+        var html = await browser.Post(("__EVENTTARGET", "ActivePerAgent"), ("Filter", "ActivePerAgent"));
+        var agents = Regex.Matches(html, "<option[^>]*>([^<]*)</option>").Select(m => m.Groups[1].Value);
+        Assert.Equal(new[] { "North Agency", "South Agency" }, agents);
+        html = await browser.Post(("__EVENTTARGET", "Active"), ("Filter", "Active"));
+        Assert.DoesNotContain("AgentsDropDown", html);
+    }
+
+    [Fact]
+    public async Task CoverReportCountsActivePoliciesOfAllAgentsOrOne()
+    {
+        var browser = new Browser();
+        await browser.Login("admin", "admin123");
+        Assert.Equal(new[] { "7 392.5", "Accident 2 50", "Damage 3 330", "Rest 2 12.5" }, await Report(browser, ("Filter", "Active")));
+        await browser.Post(("__EVENTTARGET", "ActivePerAgent"), ("Filter", "ActivePerAgent"));
+        Assert.Equal(new[] { "4 205", "Accident 1 20", "Damage 2 180", "Rest 1 5" }, await Report(browser, ("Filter", "ActivePerAgent"), ("AgentsDropDown", "North Agency")));
+    }
+
+    // Applies the filter and reads the report's rows, sorted.
+    static async Task<string[]> Report(Browser browser, params (string, string)[] filter)
+    {
+        var html = await browser.Post(filter.Append(("Apply.x", "1")).Append(("Apply.y", "1")).ToArray());
+        return Regex.Matches(html, "<td>(.*?)</td>", RegexOptions.Singleline)
+            .Select(m => Regex.Replace(m.Groups[1].Value, "\\s+", " ").Trim()).Order(StringComparer.Ordinal).ToArray();
+    }
 }

@@ -137,10 +137,10 @@ namespace CalneVio.MyPages
                         ()
                     ); 
                 """;
-                var tbl = await Task.Run(() =>
+                var tbl = Task.Run(() =>
                 {
                     return Globals.SqlToIwTable(sql);
-                });
+                }).Result;
                 if (tbl != null)
                 {
                     ListView.DataSource = tbl;
