@@ -39,7 +39,7 @@ namespace CalneVio
             }
             catch (Exception ex)
             {
-                return "Wrong Input. " + ex.Message;
+                throw new CryptographicException(ex.Message, ex);
             }
         }
 
@@ -56,7 +56,7 @@ namespace CalneVio
             }
             catch (Exception ex)
             {
-                return "Wrong Input. " + ex.Message;
+                throw new CryptographicException(ex.Message, ex);
             }
         }
 
@@ -92,7 +92,7 @@ namespace CalneVio
             }
             catch (Exception ex)
             {
-                return "Wrong Input. " + ex.Message;
+                throw new CryptographicException("Wrong Input. " + ex.Message, ex);
             }
         }
 
@@ -126,7 +126,7 @@ namespace CalneVio
             }
             catch (Exception ex)
             {
-                return "Wrong Input. " + ex.Message;
+                throw new CryptographicException("Wrong Input. " + ex.Message, ex);
             }
         }
     }
