@@ -1,8 +1,10 @@
 // Stand-in for the road service, which can't be had here: the two operations that the site calls
-// (Globals.SqlToTable, Globals.SqlToIwTable). Each decrypts the SQL, runs it on the roaddb database
-// in PostgreSQL (roaddb.sql) and returns the rows as JSON; an error goes back as a SOAP fault.
+// (Globals.SqlToTable, Globals.SqlToIwTable). Each refuses a user name and password that dbo.UserRights
+// does not hold, decrypts the SQL, runs it on the roaddb database in PostgreSQL (roaddb.sql) and returns
+// the rows as JSON; an error goes back as a SOAP fault.
 namespace RoadService
 {
+    using System;
     using System.Configuration;
     using System.Data;
     using System.Text.RegularExpressions;
@@ -17,21 +19,30 @@ namespace RoadService
         [WebMethod]
         public string GeneralTableRoad(string UserName, string Password, string UserCode, string SQlCode)
         {
-            return RunSql(SQlCode);
+            return RunSql(UserName, Password, SQlCode);
         }
 
         [WebMethod]
         public string GeneralTableIw(string UserName, string Password, string UserCode, string SQlCode)
         {
-            return RunSql(SQlCode);
+            return RunSql(UserName, Password, SQlCode);
         }
 
-        private static string RunSql(string sqlCode)
+        private static string RunSql(string userName, string password, string sqlCode)
         {
             var sql = ToPostgres(SSTCryptographer.Decrypt(sqlCode, Globals.encryptpass));
             using (var connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["roaddb"].ConnectionString))
+            using (var check = new NpgsqlCommand("select count(*) from dbo.UserRights where UserName = @UserName and Password = @Password", connection))
             using (var adapter = new NpgsqlDataAdapter(sql, connection))
             {
+                check.Parameters.AddWithValue("UserName", userName ?? "");
+                check.Parameters.AddWithValue("Password", password ?? "");
+                connection.Open();
+                if ((long)check.ExecuteScalar() == 0)
+                {
+                    throw new UnauthorizedAccessException("Wrong user name or password");
+                }
+
                 var table = new DataTable();
                 adapter.Fill(table);
                 return JsonConvert.SerializeObject(table);
