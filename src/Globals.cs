@@ -5,6 +5,7 @@ namespace CalneVio
     using System.Data;
     using System.Data.SqlClient;
     using System.ServiceModel;
+    using System.Web;
     using System.Web.Configuration;
     using System.Web.UI;
     using Newtonsoft.Json;
@@ -21,9 +22,9 @@ namespace CalneVio
         public static DBO conn;
 
         /// <summary>
-        /// Gets or sets pages object.
+        /// Gets the page of the current request.
         /// </summary>
-        public static Page indexPage;
+        public static Page indexPage => HttpContext.Current?.Handler as Page;
 
         /// <summary>
         /// Gets or sets what connection is open.
@@ -60,6 +61,7 @@ namespace CalneVio
                 Service1SoapClient client = new Service1SoapClient(bind, enp);
                 client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 10, 30);
                 var xx = client.GeneralTableRoad(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", valuesforToken);
+                client.Close();
 
                 var token = "";
                 return (DataTable)JsonConvert.DeserializeObject(xx, typeof(DataTable));
@@ -87,6 +89,7 @@ namespace CalneVio
                 Service1SoapClient client = new Service1SoapClient(bind, enp);
                 client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 10, 30);
                 var xx = client.GeneralTableIw(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", valuesforToken);
+                client.Close();
                 return (DataTable)JsonConvert.DeserializeObject(xx, typeof(DataTable));
             }
             catch (Exception ex)
@@ -139,7 +142,7 @@ namespace CalneVio
 
         public static void MsgBox(string ex, Page pg, object obj)
         {
-            string s = "<SCRIPT language='javascript'>alert('" + ex.Replace("\r\n", "\\n").Replace("'", "") +
+            string s = "<SCRIPT language='javascript'>alert('" + ex.Replace("\r\n", "\\n").Replace("\n", "\\n").Replace("'", "") +
                        "'); </SCRIPT>";
             Type cstype = (obj ?? pg).GetType();
             ClientScriptManager cs = pg.ClientScript;
@@ -155,8 +158,8 @@ namespace CalneVio
         public static string IISPassword = "";
         public static int InitialCallsCount = 0;
 
-        public static string GlobalUsername ="";
-        public static string GlobalPassword = "";
+        public static string GlobalUsername { get => HttpContext.Current.Session["GlobalUsername"] as string ?? ""; set => HttpContext.Current.Session["GlobalUsername"] = value; }
+        public static string GlobalPassword { get => HttpContext.Current.Session["GlobalPassword"] as string ?? ""; set => HttpContext.Current.Session["GlobalPassword"] = value; }
         public static Dictionary<string, string> agents = new Dictionary<string, string>();
     }
 }

@@ -8,9 +8,12 @@ public class SiteTests
     // A browser: keeps cookies, and posts the last page's form back with its hidden fields.
     class Browser
     {
-        readonly HttpClient client = new(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri("http://127.0.0.1:8080/MyPages/") };
+        public readonly CookieContainer Cookies = new();
+        readonly HttpClient client;
         public string Html = "";
         public Uri? Address;
+
+        public Browser() => client = new(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri("http://127.0.0.1:8080/MyPages/") };
 
         public async Task<string> Get(string page) => await Read(await client.GetAsync(page));
 
@@ -50,6 +53,7 @@ public class SiteTests
         var browser = new Browser();
         await browser.Login("clerk", "clerk456");
         Assert.EndsWith("/MyPages/FilterPage.aspx", browser.Address!.AbsolutePath);
+        Assert.True(browser.Cookies.GetCookies(browser.Address)["Password"]!.HttpOnly);
         var html = await browser.Get("index.aspx");
         Assert.Contains("value=\"clerk\" name=\"UserName\"", html);
         Assert.Contains("value=\"clerk456\" name=\"Password\"", html);
@@ -69,6 +73,10 @@ public class SiteTests
     [Fact]
     public async Task ActivePerAgentShowsTheActiveAgents()
     {
+        // Without a login the road service refuses, and this page alerts it; users loading the agents at once all get them.
+        Assert.Matches("alert\\(' Error in SqlToTable [^\\n]*'\\);", await new Browser().Get("FilterPage.aspx"));
+        var pages = await Task.WhenAll(Enumerable.Range(0, 4).Select(_ => new Browser().Login("admin", "admin123")));
+        Assert.All(pages, page => Assert.DoesNotContain("Error FillAgents", page));
         var browser = new Browser();
         await browser.Login("admin", "admin123");
         var html = await browser.Post(("__EVENTTARGET", "ActivePerAgent"), ("Filter", "ActivePerAgent"));
@@ -83,6 +91,7 @@ public class SiteTests
     {
         var browser = new Browser();
         await browser.Login("admin", "admin123");
+        await new Browser().Login("clerk", "wrong"); // another user's failed login leaves this user's queries alone
         Assert.Equal(new[] { "7 392.5", "Accident 2 50", "Damage 3 330", "Rest 2 12.5" }, await Report(browser, ("Filter", "Active")));
         await browser.Post(("__EVENTTARGET", "ActivePerAgent"), ("Filter", "ActivePerAgent"));
         Assert.Equal(new[] { "4 205", "Accident 1 20", "Damage 2 180", "Rest 1 5" }, await Report(browser, ("Filter", "ActivePerAgent"), ("AgentsDropDown", "North Agency")));

@@ -1,7 +1,9 @@
 namespace CalneVio.MyPages
 {
     using System;
+    using System.Collections.Generic;
     using System.Threading.Tasks;
+    using System.Web;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
@@ -53,17 +55,18 @@ namespace CalneVio.MyPages
         {
             try
             {
-                Globals.agents.Clear();
+                var agents = new Dictionary<string, string>();
                 string sql = "select Code,Description from dbo.Fagents where Inactive=0 order by Code";
                 var dtbl = Globals.SqlToIwTable(sql);
                 foreach (System.Data.DataRow row in dtbl.Rows)
                 {
                     string Code = row["Code"].ToString();
                     string Description = row["Description"].ToString();
-                    Globals.agents.Add(Code, Description);
+                    agents.Add(Code, Description);
                 }
+                Globals.agents = agents;
                 AgentsDropDown.Items.Clear();
-                foreach (var item in Globals.agents)
+                foreach (var item in agents)
                 {
                     AgentsDropDown.Items.Add(item.Value);
                 }
@@ -137,8 +140,10 @@ namespace CalneVio.MyPages
                         ()
                     ); 
                 """;
+                var context = HttpContext.Current;
                 var tbl = Task.Run(() =>
                 {
+                    HttpContext.Current = context;
                     return Globals.SqlToIwTable(sql);
                 }).Result;
                 if (tbl != null)

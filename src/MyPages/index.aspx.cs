@@ -32,7 +32,6 @@ namespace CalneVio.MyPages
         {
             try
             {
-                Globals.indexPage = this;
                 if (IsPostBack)
                 {
                     return;
@@ -64,6 +63,7 @@ namespace CalneVio.MyPages
                 Response.Cookies.Add(usercookie);
                 HttpCookie passwordcookie = new HttpCookie("Password");
                 passwordcookie.Value = Password.Text;
+                passwordcookie.HttpOnly = true;
                 Response.Cookies.Add(passwordcookie);
                 Globals.GlobalPassword = this.Password.Text;
                 Globals.GlobalUsername = this.UserName.Text;
