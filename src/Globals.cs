@@ -50,7 +50,7 @@ namespace CalneVio
             try
 
             {
-                var valuesforToken = SSTCryptographer.Encrypt(sql, encryptpass);
+                var encryptedSql = SSTCryptographer.Encrypt(sql, encryptpass);
                 var bind = new BasicHttpBinding();
 
                 bind.MaxReceivedMessageSize = 20000000;
@@ -60,11 +60,10 @@ namespace CalneVio
                 var enp = new System.ServiceModel.EndpointAddress(new Uri(WebUrl));
                 Service1SoapClient client = new Service1SoapClient(bind, enp);
                 client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 10, 30);
-                var xx = client.GeneralTableRoad(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", valuesforToken);
+                var json = client.GeneralTableRoad(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", encryptedSql);
                 client.Close();
 
-                var token = "";
-                return (DataTable)JsonConvert.DeserializeObject(xx, typeof(DataTable));
+                return JsonConvert.DeserializeObject<DataTable>(json);
             }
             catch (Exception ex)
             {
@@ -78,7 +77,7 @@ namespace CalneVio
         {
             try
             {
-                var valuesforToken = SSTCryptographer.Encrypt(sql, encryptpass);
+                var encryptedSql = SSTCryptographer.Encrypt(sql, encryptpass);
                 var bind = new BasicHttpBinding();
 
                 bind.MaxReceivedMessageSize = 20000000;
@@ -88,9 +87,9 @@ namespace CalneVio
                 var enp = new System.ServiceModel.EndpointAddress(new Uri(WebUrl));
                 Service1SoapClient client = new Service1SoapClient(bind, enp);
                 client.Endpoint.Binding.SendTimeout = new TimeSpan(0, 10, 30);
-                var xx = client.GeneralTableIw(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", valuesforToken);
+                var json = client.GeneralTableIw(Globals.GlobalUsername, Globals.GlobalPassword, "TeST", encryptedSql);
                 client.Close();
-                return (DataTable)JsonConvert.DeserializeObject(xx, typeof(DataTable));
+                return JsonConvert.DeserializeObject<DataTable>(json);
             }
             catch (Exception ex)
             {
