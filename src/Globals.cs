@@ -24,7 +24,7 @@ namespace CalneVio
         /// <summary>
         /// Gets the page of the current request.
         /// </summary>
-        public static Page indexPage => HttpContext.Current?.Handler as Page;
+        public static Page currentPage => HttpContext.Current?.Handler as Page;
 
         /// <summary>
         /// Gets or sets what connection is open.
@@ -67,7 +67,7 @@ namespace CalneVio
             }
             catch (Exception ex)
             {
-                MsgBox($@" Error in SqlToTable {ex.Message} ", indexPage, null);
+                MsgBox($@" Error in SqlToTable {ex.Message} ", currentPage, null);
                 return null;
             }
         }
@@ -93,7 +93,7 @@ namespace CalneVio
             }
             catch (Exception ex)
             {
-                MsgBox($@" Error in SqlToTable {ex.Message} ", indexPage, null);
+                MsgBox($@" Error in SqlToTable {ex.Message} ", currentPage, null);
                 return null;
             }
         }
