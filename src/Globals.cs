@@ -102,9 +102,7 @@ namespace CalneVio
         {
             try
             {
-                int tmp;
-                bool IsStringNumeric = int.TryParse(Testtext, out tmp);
-                return IsStringNumeric;
+                return int.TryParse(Testtext, out _);
             }
             catch
             {
@@ -116,20 +114,16 @@ namespace CalneVio
         {
             try
             {
-                bool IsMobileOk;
                 if (MobileNumber.Length != 10)
                 {
-                    IsMobileOk = false;
-                    return IsMobileOk;
+                    return false;
                 }
                 if (MobileNumber.Substring(0, 2) != "69")
                 {
-                    IsMobileOk = false;
-                    return IsMobileOk;
+                    return false;
                 }
 
-                IsMobileOk = true;
-                return IsMobileOk;
+                return true;
             }
             catch
             {
@@ -145,7 +139,7 @@ namespace CalneVio
                        "'); </SCRIPT>";
             Type cstype = (obj ?? pg).GetType();
             ClientScriptManager cs = pg.ClientScript;
-            cs.RegisterClientScriptBlock(cstype, s, s.ToString());
+            cs.RegisterClientScriptBlock(cstype, s, s);
         }
 
 
