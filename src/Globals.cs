@@ -32,14 +32,14 @@ namespace CalneVio
         public static bool IsLocal;
         public static string GetToken()
         {
-            int monday = 5;
-            int Thuesday = 13;
-            int today = int.Parse(DateTime.Now.Day.ToString());
-            today = monday * today;
+            int dayFactor = 5;
+            int monthFactor = 13;
+            int today = DateTime.Now.Day;
+            today = dayFactor * today;
             string TodayKey = today.ToString();
 
-            today = int.Parse(DateTime.Now.Month.ToString());
-            today = Thuesday * today;
+            today = DateTime.Now.Month;
+            today = monthFactor * today;
             TodayKey = TodayKey + today.ToString();
 
             return TodayKey;
