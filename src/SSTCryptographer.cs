@@ -75,8 +75,7 @@ namespace CalneVio
                 string strTempKey = string.Empty;
                 byte[] byteHash, byteBuff;
 
-                string StrKey = strKey;
-                byteHash = objHashMD5.ComputeHash(Encoding.ASCII.GetBytes(StrKey));
+                byteHash = objHashMD5.ComputeHash(Encoding.ASCII.GetBytes(strKey));
                 objHashMD5 = null;
                 objDESCrypto.Key = byteHash;
                 objDESCrypto.Mode = CipherMode.ECB;
@@ -112,8 +111,7 @@ namespace CalneVio
                 MD5CryptoServiceProvider objHashMD5 = new MD5CryptoServiceProvider();
                 byte[] byteHash, byteBuff;
 
-                string StrKey = strKey;
-                byteHash = objHashMD5.ComputeHash(Encoding.ASCII.GetBytes(StrKey));
+                byteHash = objHashMD5.ComputeHash(Encoding.ASCII.GetBytes(strKey));
                 objHashMD5 = null;
                 objDESCrypto.Key = byteHash;
                 objDESCrypto.Mode = CipherMode.ECB;
