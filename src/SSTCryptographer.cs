@@ -72,7 +72,7 @@ namespace CalneVio
             {
                 TripleDESCryptoServiceProvider objDESCrypto = new TripleDESCryptoServiceProvider();
                 MD5CryptoServiceProvider objHashMD5 = new MD5CryptoServiceProvider();
-                string strTempKey = string.Empty;
+                string strEncrypted = string.Empty;
                 byte[] byteHash, byteBuff;
 
                 byteHash = objHashMD5.ComputeHash(Encoding.ASCII.GetBytes(strKey));
@@ -81,13 +81,13 @@ namespace CalneVio
                 objDESCrypto.Mode = CipherMode.ECB;
 
                 byteBuff = Encoding.Unicode.GetBytes(strToEncrypt);
-                strTempKey = Convert.ToBase64String(objDESCrypto.CreateEncryptor().TransformFinalBlock(byteBuff, 0, byteBuff.Length));
+                strEncrypted = Convert.ToBase64String(objDESCrypto.CreateEncryptor().TransformFinalBlock(byteBuff, 0, byteBuff.Length));
 
-                strTempKey = strTempKey.Replace("=", "*");
+                strEncrypted = strEncrypted.Replace("=", "*");
 
-                strTempKey = strTempKey.Replace(" ", "+");
+                strEncrypted = strEncrypted.Replace(" ", "+");
 
-                return strTempKey;
+                return strEncrypted;
             }
             catch (Exception ex)
             {
