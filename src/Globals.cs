@@ -133,9 +133,9 @@ namespace CalneVio
 
         }
 
-        public static void MsgBox(string ex, Page pg, object obj)
+        public static void MsgBox(string message, Page pg, object obj)
         {
-            string s = "<SCRIPT language='javascript'>alert('" + ex.Replace("\r\n", "\\n").Replace("\n", "\\n").Replace("'", "") +
+            string s = "<SCRIPT language='javascript'>alert('" + message.Replace("\r\n", "\\n").Replace("\n", "\\n").Replace("'", "") +
                        "'); </SCRIPT>";
             Type cstype = (obj ?? pg).GetType();
             ClientScriptManager cs = pg.ClientScript;
