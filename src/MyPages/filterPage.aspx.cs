@@ -88,7 +88,7 @@ namespace CalneVio.MyPages
                 {
                     if (AgentsDropDown.Text != "")
                     {
-                        filter = " and Fpolicy.Agent =" + GetCode(AgentsDropDown.Text).ToString() + " ";
+                        filter = " and Fpolicy.Agent =" + GetCode(AgentsDropDown.Text) + " ";
                     }
                 }
                 return filter;
